@@ -996,9 +996,9 @@ public class Global
 			helper.x = helper.x + 1;
 			if (helper.x >= frameCount)
 			{
-				// With oneShot, x stays at frameCount or above, so the drawn cell moves past the
-				// last frame rather than holding on it.
+				// With oneShot, x holds on the last frame; otherwise the animation starts again.
 				if (!oneShot) helper.x = 0;
+				else helper.x = frameCount - 1;
 			}
 		}
 		
