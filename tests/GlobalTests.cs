@@ -69,6 +69,7 @@ public class GlobalTests
 	public void GridCellsRowsAndTilesMapBothWays()
 	{
 		Vector3 tile = Global.getVector3OfTileByRowCol(2, 3, false, false);
+		Assert.Equal(new Vector3(29, 0, 15), tile);
 		Assert.Equal(3, Global.getCellByVector3(tile, false));
 		Assert.Equal(2, Global.getRowByVector3(tile, false));
 		Assert.Equal(0, Global.getCellByVector3(new Vector3(39, 0, 0), true));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -27,9 +28,11 @@ public class SoundTests
 	public void SoundAndMusicSwitchOffAndOn()
 	{
 		Global._playUI("sound_ui_click");
+		Global._playUI("sound_ui_click");
 		Global._playMusic("music_map");
 		AudioSource ui = Program.FirstOfGroup("globalsound_s");
 		AudioSource music = Program.FirstOfGroup("globalsound_m");
+		Assert.Equal(2, (Global._globalDestroyer_groups["globalsound_s"] as Hashtable).Count);
 		
 		Global._game_OffSound();
 		Assert.True(ui.mute);
