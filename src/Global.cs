@@ -484,7 +484,7 @@ public class Global
 	{
 		// Saved as "fullscreen|music|sound|cursor", with the flags written as 1 or 0, into
 		// config.ut; readers must split it in this same order.
-		Persist.writeStringToFilePersistJust((((_options_is_fullscreen ? "1" : "0") + "|" + musicvolume + "|" + soundvolume) + "|" + (_options_is_gamecursor ? "1" : "0")), "config.ut");
+		Persist.writeStringToFilePersistJust((_options_is_fullscreen ? "1" : "0") + "|" + musicvolume + "|" + soundvolume + "|" + (_options_is_gamecursor ? "1" : "0"), "config.ut");
 	}
 	
 	public static void _game_OffSound()
@@ -512,12 +512,12 @@ public class Global
 	
 	public static void _game_VolumeSound()
 	{		
-		_p_volumeGameSound("globalsound_s", _options_sound_volume * 1f / 100f);
+		_p_volumeGameSound("globalsound_s", _options_sound_volume / 100f);
 	}
 	
 	public static void _game_VolumeMusic()
 	{	
-		_p_volumeGameSound("globalsound_m", _options_music_volume * 1f / 100f);
+		_p_volumeGameSound("globalsound_m", _options_music_volume / 100f);
 	}
 	
 	public static void _game_makeAllSoundAndMusicSomeQuietForBigWaveSoundAndReturnItAgain()
@@ -531,8 +531,8 @@ public class Global
 		_options_music_volume = Mathf.FloorToInt(_options_music_volume / 3f);
 		_options_sound_volume = Mathf.FloorToInt(_options_sound_volume / 3f);
 	
-		_p_volumeGameSound("globalsound_s", _options_sound_volume * 1f / 100f);
-		_p_volumeGameSound("globalsound_m", _options_music_volume * 1f / 100f);
+		_p_volumeGameSound("globalsound_s", _options_sound_volume / 100f);
+		_p_volumeGameSound("globalsound_m", _options_music_volume / 100f);
 	}
 	
 	public static void _game_makeAllSoundAndMusicSomeQuietForBigWaveSoundAndReturnItAgain_OFF()
@@ -541,8 +541,8 @@ public class Global
 		// are still 0 and this sets both volumes to 0.
 		_options_music_volume = _options_music_volume_orig;
 		_options_sound_volume = _options_sound_volume_orig;
-		_p_volumeGameSound("globalsound_s", _options_sound_volume * 1f / 100f);
-		_p_volumeGameSound("globalsound_m", _options_music_volume * 1f / 100f);
+		_p_volumeGameSound("globalsound_s", _options_sound_volume / 100f);
+		_p_volumeGameSound("globalsound_m", _options_music_volume / 100f);
 	}
 	
 	public static void _p_muteGameSound(string wgroup, bool isMute)
@@ -616,8 +616,8 @@ public class Global
 		if (someobj != null)
 		{
 			// Both fades take their target from the music volume, even when used on other sounds.
-			var start = fadeType == "FadeIn" ? 0f : (_options_music_volume * 1f / 100f);
-			var end = fadeType == "FadeIn" ? (_options_music_volume * 1f / 100f) : 0f;
+			var start = fadeType == "FadeIn" ? 0f : (_options_music_volume / 100f);
+			var end = fadeType == "FadeIn" ? (_options_music_volume / 100f) : 0f;
 			var i = 0f;
 			// step is 1/timer per second, so the loop lasts about timer seconds; a timer of 0
 			// makes step infinite and the loop ends after the first frame. The loop runs while i
@@ -628,7 +628,7 @@ public class Global
 			{
 				i += step * Time.deltaTime;
 				if (someobj != null)
-					(someobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = Mathf.Lerp(start, end, (float)i);
+					(someobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = Mathf.Lerp(start, end, i);
 				yield return null;
 			}
 			
@@ -642,8 +642,8 @@ public class Global
 	{
 		if (someobj != null)
 		{
-			var start = fadeType == "FadeIn" ? 0f : (_options_music_volume * 1f / 100f);
-			var end = fadeType == "FadeIn" ? (_options_music_volume * 1f / 100f) : 0f;
+			var start = fadeType == "FadeIn" ? 0f : (_options_music_volume / 100f);
+			var end = fadeType == "FadeIn" ? (_options_music_volume / 100f) : 0f;
 			var i = 0f;
 			var step = 1f/timer;
 		
@@ -651,7 +651,7 @@ public class Global
 			{
 				i += step * Time.deltaTime;
 				if (someobj != null)
-					(someobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = Mathf.Lerp(start, end, (float)i);
+					(someobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = Mathf.Lerp(start, end, i);
 				yield return null;
 			}			
 		}
@@ -669,7 +669,7 @@ public class Global
 		if (!_isSoundOn)
 			(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).mute = true;
 		
-		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = whatsound == "sound_ui_bigwave" ? (_options_sound_volume_orig * 1f / 100f) : (_options_sound_volume * 1f / 100f);
+		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = whatsound == "sound_ui_bigwave" ? (_options_sound_volume_orig / 100f) : (_options_sound_volume / 100f);
 		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).Stop();
 		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).Play();
 		
@@ -690,7 +690,7 @@ public class Global
 		if (!_isSoundOn)
 			(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).mute = true;
 		
-		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = (_options_sound_volume * 1f / 100f);
+		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).volume = (_options_sound_volume / 100f);
 		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).Stop();
 		(soundobj.GetComponent(typeof(AudioSource)) as AudioSource).Play();
 		
@@ -733,7 +733,7 @@ public class Global
 		Array arr = keys.Split(separator[0]);
 		// && short-circuits, so a missing outer key returns false without reading the inner table.
 		// An outer value that is not a Hashtable throws.
-		return !(!((hash as Hashtable).ContainsKey(arr[0]) && ((hash[arr[0]]) as Hashtable).ContainsKey(arr[1])) );
+		return hash.ContainsKey(arr[0]) && (hash[arr[0]] as Hashtable).ContainsKey(arr[1]);
 	}
 	
 	[Boo.Lang.DuckTyped]
@@ -760,7 +760,7 @@ public class Global
 	public static float addPercentOfNumber(float num, float percent)
 	{
 		// For example num 50 with percent 30 gives 65. A negative percent subtracts.
-		return num + ((num * percent * 1f) / 100f);
+		return num + (num * percent / 100f);
 	}
 	
 	public static int addDamageBonusFromDrummer(int damage)
@@ -770,7 +770,7 @@ public class Global
 	
 		// Any live drummer gives the same bonus; the number of drummers does not stack. The result
 		// is truncated toward zero, e.g. damage 7 with a 20% bonus gives 8.4, which becomes 8.
-		return (int)(damage + (damage * _drummerDamagePercentBonus * 1f) / 100f);
+		return (int)(damage + damage * _drummerDamagePercentBonus / 100f);
 	}
 	
 	public static int absorbDamageForSpellMagicBarrier(int damage)
@@ -779,7 +779,7 @@ public class Global
 			return damage;
 	
 		// The result is truncated, e.g. damage 7 with 50% absorption gives 3.5, which becomes 3.
-		return (int)(damage - (damage * _absorbDamagePercent_spellmagicbarrier * 1f) / 100f);
+		return (int)(damage - damage * _absorbDamagePercent_spellmagicbarrier / 100f);
 	}
 	
 	public static int increaseDamageForSpellCallToArms(int damage)
@@ -789,7 +789,7 @@ public class Global
 	
 		// The result is truncated like the other damage modifiers. Call order matters only through
 		// this truncation.
-		return (int)(damage + (damage * _increaseDamagePercent_spellcalltoarms * 1f) / 100f);
+		return (int)(damage + damage * _increaseDamagePercent_spellcalltoarms / 100f);
 	}
 	
 	public static GameObject testDrawTileUnderNpc(int rr, int cc)
@@ -833,7 +833,7 @@ public class Global
 		// Screen areas used by the global map interface: a 40x120 strip on the right edge starting
 		// at mid-height, and two 146x73 boxes at the top right. A point inside any of them is
 		// treated as interface.
-		if (new Rect(Screen.width - 40, (Screen.height / 2) * 1, 40, 120).Contains(mv) ||
+		if (new Rect(Screen.width - 40, Screen.height / 2, 40, 120).Contains(mv) ||
 			new Rect(Screen.width - 151, 5, 146, 73).Contains(mv) ||
 			new Rect(Screen.width - 151, 83, 146, 73).Contains(mv))
 			return false;
