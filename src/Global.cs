@@ -1048,17 +1048,15 @@ public class Global
 		}
 
 		jw.WriteObjectEnd();
-		var aaa = sbi.ToString();
 
 		// The same single object as sj, wrapped in an array so that sjread can parse it.
-		return "[" + aaa + "]";
+		return "[" + sbi.ToString() + "]";
 	}
 	
 	public static Array sjread(string str)
 	{
 		Array retarr = new Array();
-		var jsonString = str;
-		LitJson.JsonReader jr = new LitJson.JsonReader(jsonString);
+		LitJson.JsonReader jr = new LitJson.JsonReader(str);
 		Hashtable ohash = new Hashtable();
 		while(jr.Read()){
 			// Each closing brace flushes the collected properties as one table, so nested objects
@@ -1113,21 +1111,15 @@ public class Global
 	public static void setGameObjectInvisible(GameObject one)
 	{
 		Array arr = one.GetComponentsInChildren(typeof(Renderer));
-		foreach (Object o in arr)
-		{
-			var r = (Renderer)o;
+		foreach (Renderer r in arr)
 			r.enabled = false;
-		}
 	}
 	
 	public static void setGameObjectVisible(GameObject one)
 	{
 		Array arr = one.GetComponentsInChildren(typeof(Renderer));
-		foreach (Object o in arr)
-		{
-			var r = (Renderer)o;
+		foreach (Renderer r in arr)
 			r.enabled = true;
-		}
 	}
 	
 	public static int _cryptLevel(int lvl)
@@ -1152,8 +1144,7 @@ public class Global
 		// device never matches the same key and value signed on another device. The value appears
 		// twice, around the fixed separators.
 		string _pre_string = somekey + "ab" + somevalue + SystemInfo.deviceUniqueIdentifier + "cd" + somevalue;
-		string _string_md5 = CommonUtils.Md5(_pre_string);
-		return _string_md5;
+		return CommonUtils.Md5(_pre_string);
 	}
 	
 	public static void _generateSecuritySignings(string somekey, string somevalue)
@@ -1175,8 +1166,7 @@ public class Global
 	{
 		if (_security_hash.ContainsKey(somekey + "@hash"))
 		{
-			var _signed = _security_hash[somekey + "@hash"] as string;
-			return _signed;
+			return _security_hash[somekey + "@hash"] as string;
 		}
 		
 		// An empty string means the key was never signed. Callers comparing it against a freshly
