@@ -1004,11 +1004,11 @@ public class Global
 		
 		// Frame index to sheet cell, e.g. frame 7 with 4 columns -> row 1, column 3. The group
 		// clips the sheet to r.
-		var x = Mathf.FloorToInt(helper.x)/cols;
-    	var y = Mathf.FloorToInt(helper.x) - x*cols;
+		var row = Mathf.FloorToInt(helper.x)/cols;
+    	var col = Mathf.FloorToInt(helper.x) - row*cols;
 		
     	GUI.BeginGroup(r);		
-		GUI.DrawTexture(new Rect(-y*r.width, -x*r.height, img.width, img.height), img);		
+		GUI.DrawTexture(new Rect(-col*r.width, -row*r.height, img.width, img.height), img);		
 		GUI.EndGroup();
 		
 		return helper;
